@@ -1,0 +1,6 @@
+namespace com.solletra.project.module.utility
+{
+    class DownLoadHandler
+    {
+    }
+}
