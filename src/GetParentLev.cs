@@ -23,12 +23,13 @@ namespace com.solletra.project.module.utility
 
             if (unitType1.Contains(unitType))
                 return "企业";
+            // strTry1 holds "其他事业单位", so "其他" is checked first
+            if (strTry3.Contains(unitType))
+                return "其他";
             if (strTry1.Contains(unitType))
                 return "事业单位";
             if (strTry2.Contains(unitType))
                 return "政府部门";
-            if (strTry3.Contains(unitType))
-                return "其他";
             //默认 其他
             return "其他";
         }
