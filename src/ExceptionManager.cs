@@ -56,7 +56,14 @@ namespace com.solletra.project.module.utility
         /// </summary>
         public static SortedList<int, string> ErrorCodesList
         {
-            get { return errorCodesList; }
+            get
+            {
+                if (errorCodesList == null)
+                {
+                    errorCodesList = GetErrorCodes();
+                }
+                return errorCodesList;
+            }
         }
 
         /// <summary>
@@ -79,7 +86,7 @@ namespace com.solletra.project.module.utility
         /// <returns></returns>
         public static string GetErrorMessage(int code)
         {
-            return GetErrorMessage(errorCodesList, code);
+            return GetErrorMessage(ErrorCodesList, code);
         }
     }
 }
