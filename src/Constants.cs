@@ -179,8 +179,6 @@ namespace com.solletra.project.module.utility
 
         public static String GetStateType(string type) 
         {
-            // Codes "6" (RESUTL_UPDATE_CODE) has no case here, so it falls to the default and
-            // reads as an unknown type, not as its own label.
             switch (type)
             {
                 case WAIT_CODE:
@@ -195,6 +193,8 @@ namespace com.solletra.project.module.utility
                     return BOARD_WAIT;
                 case BOARD_PASS_CODE:
                     return BOARD_PASS;
+                case RESUTL_UPDATE_CODE:
+                    return RESUTL_UPDATE;
                 default:
                     // The fallback text is the same one GetUserType returns, so callers cannot
                     // tell an unknown state from an unknown user type by the string.
@@ -218,8 +218,10 @@ namespace com.solletra.project.module.utility
                     return BOARD_WAIT_CODE;
                 case BOARD_PASS:
                     return BOARD_PASS_CODE;
+                case RESUTL_UPDATE:
+                    return RESUTL_UPDATE_CODE;
                 default:
-                    // Any unmatched name, including null and RESUTL_UPDATE, maps to WAIT_CODE "0",
+                    // Any unmatched name, including null, maps to WAIT_CODE "0",
                     // so an unknown state is stored as the first workflow step.
                     return WAIT_CODE;
             }
@@ -401,7 +403,6 @@ namespace com.solletra.project.module.utility
 
         public static String GetUnitState(string type)
         {
-            // Only codes "1" to "4" are matched; UNIT_STATE__CODE_5 and _6 fall to the default.
             switch (type)
             {
                 case UNIT_STATE__CODE_1:
@@ -412,8 +413,12 @@ namespace com.solletra.project.module.utility
                     return UNIT_STATE_3;
                 case UNIT_STATE__CODE_4:
                     return UNIT_STATE_4;
+                case UNIT_STATE__CODE_5:
+                    return UNIT_STATE_5;
+                case UNIT_STATE__CODE_6:
+                    return UNIT_STATE_6;
                 default:
-                    // Unknown, null and codes "5" or "6" all display as UNIT_STATE_4, so they are
+                    // Unknown codes and null display as UNIT_STATE_4, so they are
                     // indistinguishable from a real code "4".
                     return UNIT_STATE_4;
             }
@@ -431,9 +436,12 @@ namespace com.solletra.project.module.utility
                     return UNIT_STATE__CODE_3;
                 case UNIT_STATE_4:
                     return UNIT_STATE__CODE_4;
+                case UNIT_STATE_5:
+                    return UNIT_STATE__CODE_5;
+                case UNIT_STATE_6:
+                    return UNIT_STATE__CODE_6;
                 default:
-                    // Returns "0", which is no UNIT_STATE code; UNIT_STATE_5 and UNIT_STATE_6
-                    // names also land here.
+                    // Returns "0", which is no UNIT_STATE code.
                     return "0";
             }
         }

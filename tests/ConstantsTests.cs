@@ -18,6 +18,12 @@ namespace com.solletra.project.module.utility
             Assert.AreEqual("2", Constants.GetDocumentTypeCode("护照"));
             Assert.AreEqual("审核通过", Constants.GetUnitState("3"));
             Assert.AreEqual("3", Constants.PaseUnitStateCodeFromTypeName("审核通过"));
+            Assert.AreEqual("初筛结果返回修改", Constants.GetStateType("6"));
+            Assert.AreEqual("6", Constants.GetStateCode("初筛结果返回修改"));
+            Assert.AreEqual("已确认", Constants.GetUnitState("5"));
+            Assert.AreEqual("未确认", Constants.GetUnitState("6"));
+            Assert.AreEqual("5", Constants.PaseUnitStateCodeFromTypeName("已确认"));
+            Assert.AreEqual("6", Constants.PaseUnitStateCodeFromTypeName("未确认"));
             Assert.AreSame(Configuration.GetInstance(), Configuration.GetInstance());
             Assert.AreEqual("UNIT", Configuration.GetUnitTopCode());
             Assert.AreEqual("RECOMM", Configuration.GetRecommUnitTopCode());
@@ -26,7 +32,7 @@ namespace com.solletra.project.module.utility
         [TestMethod]
         public void UnknownCodesAndNamesGetTheDefaults()
         {
-            Assert.AreEqual("未知用户类型", Constants.GetStateType("6"));
+            Assert.AreEqual("未知用户类型", Constants.GetStateType("7"));
             Assert.AreEqual("0", Constants.GetStateCode(null));
             Assert.AreEqual("未知用户类型", Constants.GetUserType("0"));
             Assert.AreEqual("0", Constants.PaseUserTypeCodeFromTypeName("x"));
@@ -34,8 +40,8 @@ namespace com.solletra.project.module.utility
             Assert.AreEqual("1", Constants.GetApplyCode("x"));
             Assert.AreEqual("身份证", Constants.GetDocumentType("9"));
             Assert.AreEqual("1", Constants.GetDocumentTypeCode(null));
-            Assert.AreEqual("审核未通过", Constants.GetUnitState("5"));
-            Assert.AreEqual("0", Constants.PaseUnitStateCodeFromTypeName("已确认"));
+            Assert.AreEqual("审核未通过", Constants.GetUnitState("7"));
+            Assert.AreEqual("0", Constants.PaseUnitStateCodeFromTypeName("x"));
         }
 
         [TestMethod]
