@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Data.SqlClient;
 
 namespace com.solletra.project.module.utility
@@ -21,15 +22,14 @@ namespace com.solletra.project.module.utility
             string strTry2 = "政府部门";
             string strTry3 = "其他";
 
-            if (unitType1.Contains(unitType))
+            if (unitType1.Split(',').Contains(unitType))
                 return "企业";
-            // strTry1 holds "其他事业单位", so "其他" is checked first
-            if (strTry3.Contains(unitType))
-                return "其他";
-            if (strTry1.Contains(unitType))
+            if (strTry1.Split(',').Contains(unitType))
                 return "事业单位";
-            if (strTry2.Contains(unitType))
+            if (strTry2.Split(',').Contains(unitType))
                 return "政府部门";
+            if (strTry3.Split(',').Contains(unitType))
+                return "其他";
             //默认 其他
             return "其他";
         }

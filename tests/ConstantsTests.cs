@@ -65,6 +65,7 @@ namespace com.solletra.project.module.utility
             Assert.AreEqual("事业单位", GetParentLev.ParentLev("其他事业单位"));
             Assert.AreEqual("政府部门", GetParentLev.ParentLev("政府部门"));
             Assert.AreEqual("其他", GetParentLev.ParentLev("其他"));
+            Assert.AreEqual("其他", GetParentLev.ParentLev(""));
             Assert.AreEqual("其他", GetParentLev.ParentLev("个体户"));
         }
     }
