@@ -18,7 +18,7 @@ namespace com.solletra.project.module.utility
             if (hifile.PostedFile.FileName != string.Empty)
             {
                 strFilePath = hifile.PostedFile.FileName;
-                strFileNameExt = strFilePath.Substring(strFilePath.LastIndexOf("."));
+                strFileNameExt = strFilePath.Contains(".") ? strFilePath.Substring(strFilePath.LastIndexOf(".")) : "";
                 for (int i = 0; i < arrExtension.Length; i++)
                 {
                     if (strFileNameExt.Equals(arrExtension[i]))
@@ -49,7 +49,7 @@ namespace com.solletra.project.module.utility
             if (hifile.PostedFile.FileName != string.Empty)
             {
                 strFilePath = hifile.PostedFile.FileName;
-                strFileNameExt = strFilePath.Substring(strFilePath.LastIndexOf("."));
+                strFileNameExt = strFilePath.Contains(".") ? strFilePath.Substring(strFilePath.LastIndexOf(".")) : "";
             }
             if (strFileNameExt == ex)
             {
@@ -73,13 +73,13 @@ namespace com.solletra.project.module.utility
             string strFileNameExt = "";
             string strFilePath = "";
             string strUniqueFileName = "";
-            if (hifile.PostedFile.ContentLength.ToString() != string.Empty)
+            if (hifile.PostedFile.FileName != string.Empty)
             {
                 strFilePath = hifile.PostedFile.FileName;
-                strFileNameExt = strFilePath.Substring(strFilePath.LastIndexOf("."));
+                strFileNameExt = strFilePath.Contains(".") ? strFilePath.Substring(strFilePath.LastIndexOf(".")) : "";
                 strUniqueFileName = GetGUIDString() + strFileNameExt;
 
-                if (strAbsolutePath.LastIndexOf("\\") == strAbsolutePath.Length)
+                if (strAbsolutePath.LastIndexOf("\\") == strAbsolutePath.Length - 1)
                 {
                     hifile.PostedFile.SaveAs(System.Web.HttpContext.Current.Server.MapPath(strAbsolutePath + strUniqueFileName));
                 }
@@ -102,13 +102,13 @@ namespace com.solletra.project.module.utility
             string strFileNameExt = "";
             string strFilePath = "";
             string strUniqueFileName = "";
-            if (hifile.PostedFile.ContentLength.ToString() != string.Empty)
+            if (hifile.PostedFile.FileName != string.Empty)
             {
                 strFilePath = hifile.PostedFile.FileName;
-                strFileNameExt = strFilePath.Substring(strFilePath.LastIndexOf("."));
+                strFileNameExt = strFilePath.Contains(".") ? strFilePath.Substring(strFilePath.LastIndexOf(".")) : "";
                 strUniqueFileName = GetGUIDString() + "-" + n + strFileNameExt;
 
-                if (strAbsolutePath.LastIndexOf("\\") == strAbsolutePath.Length)
+                if (strAbsolutePath.LastIndexOf("\\") == strAbsolutePath.Length - 1)
                 {
                     hifile.PostedFile.SaveAs(System.Web.HttpContext.Current.Server.MapPath(strAbsolutePath + strUniqueFileName));
                 }
@@ -137,7 +137,7 @@ namespace com.solletra.project.module.utility
                 if (strOldFileName != string.Empty)
                 {
                     //删除原来的文件
-                    DeleteFile(strAbsolutePath, strOldFileName);
+                    DeleteFile(System.Web.HttpContext.Current.Server.MapPath(strAbsolutePath), strOldFileName);
                 }
                 //保存新文件
                strFileName = SaveFile(ffFile, strAbsolutePath);
@@ -154,7 +154,7 @@ namespace com.solletra.project.module.utility
         /// <param name="strAbsolutePath">要删除的文件的绝对物理路径</param>
         public static void DeleteFile(string strAbsolutePath, string strFileName)
         {
-            if (strAbsolutePath.LastIndexOf("\\") == strAbsolutePath.Length)
+            if (strAbsolutePath.LastIndexOf("\\") == strAbsolutePath.Length - 1)
             {
                 if (File.Exists(strAbsolutePath + strFileName))
                 {

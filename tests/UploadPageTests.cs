@@ -77,6 +77,7 @@ namespace com.solletra.project.module.utility
                 StringAssert.Contains(saved, "<li>" + name.Groups[1].Value + " (5 B)</li>");
 
                 StringAssert.Contains(Upload(url, page, "tool.exe", "x"), "不允许上传该类型的文件");
+                StringAssert.Contains(Upload(url, page, "README", "x"), "不允许上传该类型的文件");
                 StringAssert.Contains(Upload(url, page, "big.txt", new string('x', 2049 * 1024)), "文件不能超过 2048 KB");
             }
             finally
