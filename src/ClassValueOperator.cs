@@ -17,6 +17,8 @@ namespace com.solletra.project.module.utility
                 PropertyInfo[] prop = obj.GetType().GetProperties();
                 foreach (PropertyInfo p in prop)
                 {
+                    if (p.GetIndexParameters().Length > 0)
+                        continue;
                     Console.WriteLine(p.Name + "              " + p.GetValue(obj, null));
                 }
             }

@@ -147,9 +147,9 @@ namespace com.solletra.project.module.utility
                 }
                 return filePath;
             }
-            catch (Exception)
+            catch (Exception e)
             {
-                throw new ProjectException("找不到文件" + dir, 300003);
+                throw new ProjectException("找不到文件" + dir, 300003, e);
             }
         }
 
