@@ -2,15 +2,15 @@ namespace com.solletra.project.module.utility
 {
     public class Configuration
     {
-        private static Configuration config__;
+        private static Configuration instance;
 
         public static Configuration GetInstance()
         {
-            if (config__ == null)
+            if (instance == null)
             {
-                config__ = new Configuration();
+                instance = new Configuration();
             }
-            return config__;
+            return instance;
         }
 
         /// <summary>

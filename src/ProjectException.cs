@@ -38,7 +38,7 @@ namespace com.solletra.project.module.utility
             m_ErrorCode = errorCode;
         }
 
-        public ProjectException(string arg0) : base(arg0) 
+        public ProjectException(string message) : base(message) 
         {
             
         }
