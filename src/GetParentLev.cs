@@ -17,18 +17,18 @@ namespace com.solletra.project.module.utility
         /// <returns></returns>
         public static string ParentLev(string unitType)
         { 
-            string unitType1="国有企业,集体企业,股份企业,联营企业,私营企业,有限责任公司,股份有限公司,港澳台商投资企业,外商投资企业";
-            string strTry1 = "高等院校,科研机构,其他事业单位";
-            string strTry2 = "政府部门";
-            string strTry3 = "其他";
+            string enterpriseTypes="国有企业,集体企业,股份企业,联营企业,私营企业,有限责任公司,股份有限公司,港澳台商投资企业,外商投资企业";
+            string institutionTypes = "高等院校,科研机构,其他事业单位";
+            string governmentTypes = "政府部门";
+            string otherTypes = "其他";
 
-            if (unitType1.Split(',').Contains(unitType))
+            if (enterpriseTypes.Split(',').Contains(unitType))
                 return "企业";
-            if (strTry1.Split(',').Contains(unitType))
+            if (institutionTypes.Split(',').Contains(unitType))
                 return "事业单位";
-            if (strTry2.Split(',').Contains(unitType))
+            if (governmentTypes.Split(',').Contains(unitType))
                 return "政府部门";
-            if (strTry3.Split(',').Contains(unitType))
+            if (otherTypes.Split(',').Contains(unitType))
                 return "其他";
             //默认 其他
             return "其他";
