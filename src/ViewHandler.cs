@@ -12,31 +12,31 @@ namespace com.solletra.project.module.utility
         {
             switch (typeId.ToString())
             {
-                case "1":
+                case Constants.USER_TYPE_PROJECT_CODE:
                     if (userId != projectUserId)
                     {
                         throw new ProjectException(300002);
                     }
                     break;
-                case "4":
+                case Constants.USER_TYPE_UNIT_CODE:
                     if (unitId != projectUnitId)
                     {
                         throw new ProjectException(300002);
                     }
                     break;
-                case "2":
+                case Constants.USER_TYPE_RECOMM_CODE:
                     if (unitId != projectRecomnId)
                     {
                         throw new ProjectException(300002);
                     }
                     break;
-                case "5":
+                case Constants.USER_TYPE_ACCPERT_CODE:
                     break;
-                case "6":
+                case Constants.USER_TYPE_CHUSHI_CODE:
                     break;
-                case "7":
+                case Constants.USER_TYPE_SYSTEM_CODE:
                     break;
-                case "8":
+                case Constants.USER_TYPE_EVALUTE_CODE:
                     break;
                 default :
                     break;
@@ -52,21 +52,21 @@ namespace com.solletra.project.module.utility
         {
             switch (typeId)
             {
-                case "4":
+                case Constants.USER_TYPE_UNIT_CODE:
                     break;
-                case "2":
+                case Constants.USER_TYPE_RECOMM_CODE:
                     if (CurrentId != resultId)
                     {
                         throw new ProjectException(300002);
                     }
                     break;
-                case "5":
+                case Constants.USER_TYPE_ACCPERT_CODE:
                     break;
-                case "6":
+                case Constants.USER_TYPE_CHUSHI_CODE:
                     break;
-                case "7":
+                case Constants.USER_TYPE_SYSTEM_CODE:
                     break;
-                case "8":
+                case Constants.USER_TYPE_EVALUTE_CODE:
                     break;
                 default:
                     break;
