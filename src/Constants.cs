@@ -365,19 +365,15 @@ namespace com.solletra.project.module.utility
             }
         }
 
-        /// <summary>
-        /// Matches literal "1" to "3" rather than Documents_TPYE_CODE_*; the literals must stay
-        /// equal to those constants.
-        /// </summary>
         public static string GetDocumentType(string type)
         {
             switch (type)
             {
-                case "1":
+                case Documents_TPYE_CODE_1:
                     return Documents_TPYE_1;
-                case "2":
+                case Documents_TPYE_CODE_2:
                     return Documents_TPYE_2;
-                case "3":
+                case Documents_TPYE_CODE_3:
                     return Documents_TPYE_3;
                 default:
                     // Unknown or null input defaults to the first document type instead of
