@@ -36,9 +36,7 @@ namespace com.solletra.project.module.utility
             byte[] unicodeBytes = Encoding.UTF8.GetBytes(str);
             SHA256Managed managed = new SHA256Managed();
             byte[] hashBytes = managed.ComputeHash(unicodeBytes);
-
-            var encryptionStr = Convert.ToBase64String(hashBytes);
-            return encryptionStr;
+            return Convert.ToBase64String(hashBytes);
         }
     }
 }

@@ -29,8 +29,7 @@ namespace com.solletra.project.module.utility
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(FileOperator.GetFileRelativePath(xmlFileName));
-            XmlNodeList newsNodeList = doc.GetElementsByTagName(tagName);
-            return newsNodeList;
+            return doc.GetElementsByTagName(tagName);
         }
 
         /// <summary>

@@ -19,9 +19,7 @@ namespace com.solletra.project.module.utility
         /// <returns></returns>
         public bool SendMail(string mailServer, string mailFrom, string mailFromPass,string mailto,string senderNote, string mailsubject, string mailbody)
         {
-            SmtpClient mySmtpMail = null;
-
-            mySmtpMail = new SmtpClient(mailServer);
+            SmtpClient mySmtpMail = new SmtpClient(mailServer);
             mySmtpMail.UseDefaultCredentials = false;
             // The sender address doubles as the SMTP login name.
             mySmtpMail.Credentials = new NetworkCredential(mailFrom, mailFromPass);

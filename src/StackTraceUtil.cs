@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 
 namespace com.solletra.project.module.utility
 {
@@ -9,7 +8,6 @@ namespace com.solletra.project.module.utility
         
         public static string getStackTrace(Exception e)
         {
-            StringWriter strWriter = new StringWriter();
             return e.ToString();
         }
     }
