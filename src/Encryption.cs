@@ -16,26 +16,26 @@ namespace com.solletra.project.module.utility
         /// <returns></returns>
 	    public static string MD5(string str)
 	    {
-            byte[] result = Encoding.Default.GetBytes(str);
+            byte[] bytes = Encoding.Default.GetBytes(str);
             MD5 md5 = new MD5CryptoServiceProvider();
-            byte[] output = md5.ComputeHash(result);
-            string m = "";
+            byte[] output = md5.ComputeHash(bytes);
+            string hex = "";
             for (int i = 0; i < output.Length; i++)
-                m += output[i].ToString("x").PadLeft(2, '0');
-            return m;
+                hex += output[i].ToString("x").PadLeft(2, '0');
+            return hex;
 	    }
  
 
         /// <summary>
-        /// howto：SHA256 encryption.
+        /// SHA256 encryption.
         /// </summary>
         /// <param name="str"></param>
         /// <returns></returns>
         public static string SHA256(string str)
         {
-            byte[] unicodeBytes = Encoding.UTF8.GetBytes(str);
+            byte[] utf8Bytes = Encoding.UTF8.GetBytes(str);
             SHA256Managed managed = new SHA256Managed();
-            byte[] hashBytes = managed.ComputeHash(unicodeBytes);
+            byte[] hashBytes = managed.ComputeHash(utf8Bytes);
             return Convert.ToBase64String(hashBytes);
         }
     }

@@ -21,7 +21,7 @@ namespace com.solletra.project.module.utility
         public static SortedList<int, string> GetErrorCodes()
         {
             DataSet ds = new DataSet();
-            SortedList<int, string> ht = new SortedList<int, string>();
+            SortedList<int, string> codes = new SortedList<int, string>();
             try
             {
                 string filename = FileOperator.GetFileRelativePath("ErrorCodes.config");
@@ -33,7 +33,7 @@ namespace com.solletra.project.module.utility
                 {
                     try
                     {
-                        ht.Add(Convert.ToInt32(row["Code"]), Convert.ToString(row["Message"]));
+                        codes.Add(Convert.ToInt32(row["Code"]), Convert.ToString(row["Message"]));
                     }
                     catch (Exception e)
                     {
@@ -41,7 +41,7 @@ namespace com.solletra.project.module.utility
                     }
                 }
 
-                return ht;
+                return codes;
             }
             catch (Exception e)
             {

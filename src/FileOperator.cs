@@ -183,9 +183,9 @@ namespace com.solletra.project.module.utility
         {
             DirectoryInfo info = new DirectoryInfo(strDir);
             //清空文件夹
-            foreach (FileInfo info1 in info.GetFiles())
+            foreach (FileInfo file in info.GetFiles())
             {
-                info1.Delete();
+                file.Delete();
             }
         }
 
