@@ -33,16 +33,16 @@ namespace com.solletra.project.module.utility
 
         #region 判断文件大小
         //判断多个文件大小
-        public static bool IsAllowedLengths(HtmlInputFile hifile, int i)
+        public static bool IsAllowedLengths(HtmlInputFile hifile, int maxKilobytes)
         {
-            if (hifile.PostedFile.ContentLength > i * 1024)
+            if (hifile.PostedFile.ContentLength > maxKilobytes * 1024)
             {
                 return false;
             }
             return true;
         }
         //判断单个文件大小
-        public static bool IsAllowedLength(HtmlInputFile hifile, string ex, int i)
+        public static bool IsAllowedLength(HtmlInputFile hifile, string extension, int maxKilobytes)
         {
             string strFileNameExt = "";
             string strFilePath = "";
@@ -51,9 +51,9 @@ namespace com.solletra.project.module.utility
                 strFilePath = hifile.PostedFile.FileName;
                 strFileNameExt = strFilePath.Contains(".") ? strFilePath.Substring(strFilePath.LastIndexOf(".")) : "";
             }
-            if (strFileNameExt == ex)
+            if (strFileNameExt == extension)
             {
-                if (hifile.PostedFile.ContentLength > i * 1024)
+                if (hifile.PostedFile.ContentLength > maxKilobytes * 1024)
                 {
                     return false;
                 }
@@ -97,7 +97,7 @@ namespace com.solletra.project.module.utility
         /// </summary>
         /// <param name="hifile">文件控件</param>
         /// <param name="strAbsolutePath">保存文件的绝对路径</param>
-        public static string SaveFile(HtmlInputFile hifile, string strAbsolutePath,string n)
+        public static string SaveFile(HtmlInputFile hifile, string strAbsolutePath,string questionId)
         {
             string strFileNameExt = "";
             string strFilePath = "";
@@ -106,7 +106,7 @@ namespace com.solletra.project.module.utility
             {
                 strFilePath = hifile.PostedFile.FileName;
                 strFileNameExt = strFilePath.Contains(".") ? strFilePath.Substring(strFilePath.LastIndexOf(".")) : "";
-                strUniqueFileName = GetGUIDString() + "-" + n + strFileNameExt;
+                strUniqueFileName = GetGUIDString() + "-" + questionId + strFileNameExt;
 
                 if (strAbsolutePath.LastIndexOf("\\") == strAbsolutePath.Length - 1)
                 {
