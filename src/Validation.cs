@@ -90,9 +90,9 @@ namespace com.solletra.project.module.utility
                 }
                 char[] charin = str.ToCharArray();
 
-                foreach (char i in charin)
+                foreach (char ch in charin)
                 {
-                    if (i == '\0' || charstr.IndexOf(i) == -1)
+                    if (ch == '\0' || charstr.IndexOf(ch) == -1)
                     {
                         return false; //not right
                     }
@@ -132,9 +132,9 @@ namespace com.solletra.project.module.utility
                 }
                 char[] charin = str.ToCharArray();
 
-                foreach (char i in charin)
+                foreach (char ch in charin)
                 {
-                    if (i == '\0' || charstr.IndexOf(i) == -1)
+                    if (ch == '\0' || charstr.IndexOf(ch) == -1)
                     {
                         return false; //not right
                     }
@@ -168,9 +168,9 @@ namespace com.solletra.project.module.utility
                 }
                 char[] charin = str.ToCharArray();
 
-                foreach (char i in charin)
+                foreach (char ch in charin)
                 {
-                    if (i == '\0' || charstr.IndexOf(i) == -1)
+                    if (ch == '\0' || charstr.IndexOf(ch) == -1)
                     {
                         return false; //not right
                     }
@@ -281,9 +281,9 @@ namespace com.solletra.project.module.utility
                 }
                 char[] charin = str.ToCharArray();
 
-                foreach (char i in charin)
+                foreach (char ch in charin)
                 {
-                    if (i == '\0' || charstr.IndexOf(i) == -1)
+                    if (ch == '\0' || charstr.IndexOf(ch) == -1)
                     {
                         return false; //not right
                     }
@@ -322,9 +322,9 @@ namespace com.solletra.project.module.utility
                 }
                 char[] charin = str.ToCharArray();
 
-                foreach (char i in charin)
+                foreach (char ch in charin)
                 {
-                    if (i == '\0' || charstr.IndexOf(i) == -1)
+                    if (ch == '\0' || charstr.IndexOf(ch) == -1)
                     {
                         return result; //not right
                     }
