@@ -307,9 +307,9 @@ namespace com.solletra.project.module.utility
         public static DateTime ValidateIDNumber(string input, out string sex)
         {
             sex = "M";
-            // DateTime(1,1,1), equal to DateTime.MinValue, is returned for every rejected input,
+            // DateTime.MinValue is returned for every rejected input,
             // so callers must test for it. sex stays "M" unless a parity digit sets it to "F".
-            DateTime result = new DateTime(1, 1, 1);
+            DateTime result = DateTime.MinValue;
             if (input != null)
             {
                 // Only upper-case 'X' is allowed; a lower-case 'x' rejects the whole number.
