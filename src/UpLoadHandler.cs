@@ -18,7 +18,7 @@ namespace com.solletra.project.module.utility
             if (hifile.PostedFile.FileName != string.Empty)
             {
                 strFilePath = hifile.PostedFile.FileName;
-                strFileNameExt = strFilePath.Contains(".") ? strFilePath.Substring(strFilePath.LastIndexOf(".")) : "";
+                strFileNameExt = GetFileNameExtension(strFilePath);
                 for (int i = 0; i < arrExtension.Length; i++)
                 {
                     if (strFileNameExt.Equals(arrExtension[i]))
@@ -49,7 +49,7 @@ namespace com.solletra.project.module.utility
             if (hifile.PostedFile.FileName != string.Empty)
             {
                 strFilePath = hifile.PostedFile.FileName;
-                strFileNameExt = strFilePath.Contains(".") ? strFilePath.Substring(strFilePath.LastIndexOf(".")) : "";
+                strFileNameExt = GetFileNameExtension(strFilePath);
             }
             if (strFileNameExt == extension)
             {
@@ -76,7 +76,7 @@ namespace com.solletra.project.module.utility
             if (hifile.PostedFile.FileName != string.Empty)
             {
                 strFilePath = hifile.PostedFile.FileName;
-                strFileNameExt = strFilePath.Contains(".") ? strFilePath.Substring(strFilePath.LastIndexOf(".")) : "";
+                strFileNameExt = GetFileNameExtension(strFilePath);
                 strUniqueFileName = GetGUIDString() + strFileNameExt;
 
                 if (strAbsolutePath.LastIndexOf("\\") == strAbsolutePath.Length - 1)
@@ -105,7 +105,7 @@ namespace com.solletra.project.module.utility
             if (hifile.PostedFile.FileName != string.Empty)
             {
                 strFilePath = hifile.PostedFile.FileName;
-                strFileNameExt = strFilePath.Contains(".") ? strFilePath.Substring(strFilePath.LastIndexOf(".")) : "";
+                strFileNameExt = GetFileNameExtension(strFilePath);
                 strUniqueFileName = GetGUIDString() + "-" + questionId + strFileNameExt;
 
                 if (strAbsolutePath.LastIndexOf("\\") == strAbsolutePath.Length - 1)
@@ -170,6 +170,14 @@ namespace com.solletra.project.module.utility
             }
         }
         #endregion 
+
+        /// <summary>
+        /// 文件名中最后一个"."起的扩展名，没有"."时为""
+        /// </summary>
+        private static string GetFileNameExtension(string strFilePath)
+        {
+            return strFilePath.Contains(".") ? strFilePath.Substring(strFilePath.LastIndexOf(".")) : "";
+        }
 
         #region 返回一个唯一的数值字符串
         /// <summary>
